@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection.Metadata;
-using System.Reflection.PortableExecutable;
+using System.Reflection;
 using System.Resources;
 using System.Xml.Linq;
 using Xunit;
@@ -11,7 +10,7 @@ using Xunit;
 namespace ComboBoxSample42.Tests
 {
     /// <summary>
-    /// The start job: WPF cannot load here, so these read what the build made.
+    /// The start job: WPF cannot load here, so this reads what the build made.
     /// </summary>
     public class StartTests
     {
@@ -21,34 +20,17 @@ namespace ComboBoxSample42.Tests
         [Fact]
         public void StartupUriNamesACompiledPage()
         {
-            string baseDirectory = AppContext.BaseDirectory;
-            string configuration = Path.GetFileName(Path.GetDirectoryName(baseDirectory.TrimEnd(Path.DirectorySeparatorChar)));
+            string baseDirectory = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string configuration = Path.GetFileName(Path.GetDirectoryName(baseDirectory));
             string root = Path.GetFullPath(Path.Combine(baseDirectory, "..", "..", "..", ".."));
 
             string startupUri = XDocument.Load(Path.Combine(root, "src", "App.xaml")).Root.Attribute("StartupUri").Value;
             string page = Path.ChangeExtension(startupUri, ".baml").ToLowerInvariant();
 
-            string program = Path.Combine(root, "src", "bin", configuration, "net48", "ComboBoxSample42.exe");
-            Assert.Contains(page, ReadPageNames(program));
-        }
-
-        private static string[] ReadPageNames(string program)
-        {
-            using (PEReader pe = new PEReader(File.OpenRead(program)))
+            Assembly program = Assembly.LoadFile(Path.Combine(root, "src", "bin", configuration, "net48", "ComboBoxSample42.exe"));
+            using (ResourceReader resources = new ResourceReader(program.GetManifestResourceStream("ComboBoxSample42.g.resources")))
             {
-                MetadataReader metadata = pe.GetMetadataReader();
-                ManifestResource resource = metadata.ManifestResources
-                    .Select(metadata.GetManifestResource)
-                    .Single(r => metadata.GetString(r.Name) == "ComboBoxSample42.g.resources");
-
-                PEMemoryBlock block = pe.GetSectionData(pe.PEHeaders.CorHeader.ResourcesDirectory.RelativeVirtualAddress);
-                BlobReader reader = block.GetReader((int)resource.Offset, block.Length - (int)resource.Offset);
-                byte[] data = reader.ReadBytes(reader.ReadInt32());
-
-                using (ResourceReader resources = new ResourceReader(new MemoryStream(data)))
-                {
-                    return resources.Cast<DictionaryEntry>().Select(e => (string)e.Key).ToArray();
-                }
+                Assert.Contains(page, resources.Cast<DictionaryEntry>().Select(e => (string)e.Key));
             }
         }
     }
