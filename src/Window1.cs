@@ -21,7 +21,7 @@ namespace ComboBoxSample42
         }
 
         /// <summary>
-        /// Never assigned in the shown code, so MyOptions stays null unless set from outside.
+        /// Never assigned in this program, so MyOptions stays null unless set from outside.
         /// </summary>
         private List<Options> _MyOptions;
         public List<Options> MyOptions
